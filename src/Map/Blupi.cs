@@ -1,0 +1,66 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using X_Edit.Serializer;
+
+namespace X_Edit.Map
+{
+    /// <summary>
+    /// Start position and facing of one player.
+    /// </summary>
+    public class Blupi
+    {
+        private int mStartX, mStartY;
+        private uint mFacing;
+        public int StartX { get { return mStartX; } set { mStartX = value; } }
+        public int StartY { get { return mStartY; } set { mStartY = value; } }
+        public uint Facing { get { return mFacing; } set { mFacing = value; } }
+
+        public Blupi()
+        {
+            StartX = 0;
+            StartY = 0;
+            // Facing 1 is shown as "Links". Any other value is shown as "Rechts".
+            Facing = 1;
+        }
+
+        /// <summary>
+        /// Any value other than 1 becomes 1, so flipping only alternates cleanly between 1 and 2.
+        /// </summary>
+        public void flip()
+        {
+            if (Facing == 1)
+            {
+                Facing = 2;
+            }
+            else
+            {
+                Facing = 1;
+            }
+        }
+
+        public override string ToString()
+        {
+            string rueck = "";
+            rueck = "Start X: "+StartX+" - Start Y: "+StartY+" ";
+                if (Facing == 1)
+                {
+                    rueck += "Links";
+                }
+                else
+                {
+                    rueck += "Rechts";
+                }
+            return rueck;
+        }
+
+        /// <summary>
+        /// Reflects StartX about the mirror pixel and reverses the facing, so the player still
+        /// faces the same way relative to the level.
+        /// </summary>
+        public void mirror()
+        {
+            StartX = CalculationMethods.mirrorPosition(StartX);
+            flip();
+        }
+    }
+}
