@@ -2,12 +2,9 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Media;
 using X_Edit.Map;
 using System.Security.Cryptography;
 using X_Edit.Serializer;
@@ -640,7 +637,7 @@ namespace X_Edit
             else if (keyState.IsKeyDown(Keys.L) && prevState.IsKeyDown(Keys.L) == false)
             {
                 // FREEZE stops both placement and animation while the object list is shown.
-                // Nothing here sets the state back.
+                // The list window sets the state back when it is closed.
                 Game1.state = State.FREEZE;
                 ListObjectsForm loForm = new ListObjectsForm(Game1.cacheLevel.aLevel.Levelobjekte);
                 loForm.Show();

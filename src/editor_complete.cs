@@ -30,6 +30,37 @@ namespace X_Edit
         PLAY,
         FREEZE
     }
+
+    /// <summary>
+    /// Step of placing an object. Game1 starts at 0, the target click and a right click set
+    /// NOTHING, and nothing sets START, so both are one value: the wait for the start click.
+    /// </summary>
+    public enum ObjectState
+    {
+        NOTHING = 0,
+        START = 0,
+        END = 1
+    }
+}
+
+namespace X_Edit.Map
+{
+    /// <summary>
+    /// Object type codes (LevelObjekt.getObjectName) that placing and drawing treat apart. BUTTON
+    /// and FORCEFIELD are codes that isReal rejects, so no placed or loaded object has them.
+    /// </summary>
+    public enum ObjectType
+    {
+        MULTISPRITE = 1,
+        MULTISPRITE_FALLS = 12,
+        NATURBLOCK = 18,
+        PLATFORM_HORIZONTAL = 32,
+        PLATFORM_VERTICAL = 33,
+        PLATFORMHOR_TWOWAY = 47,
+        PLATFORMVER_TWOWAY = 48,
+        BUTTON = 8,
+        FORCEFIELD = 9
+    }
 }
 
 namespace X_Edit.EditorHelper

@@ -3,10 +3,8 @@ using X_Edit.Map;
 using X_Edit.Serializer;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 using System.Windows.Forms;
 
 namespace X_Edit.GUI

@@ -9,6 +9,12 @@ namespace X_Edit.Map
     /// </summary>
     public class Blupi
     {
+        public enum Direction
+        {
+            WEST = 1,
+            EAST = 2
+        }
+
         private int mStartX, mStartY;
         private uint mFacing;
         public int StartX { get { return mStartX; } set { mStartX = value; } }

@@ -2,9 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Audio;
 using X_Edit;
-using Microsoft.Xna.Framework.Input.Touch;
 using System.Windows.Forms;
 using X_Edit.EditorHelper;
 using X_Edit.Serializer;
@@ -592,7 +590,7 @@ namespace X_Edit.Map
                         //This checks if the Block at the specified position is not -1 (= Empty)
                         if (this.aLevel.Levelinhalt[j, i].Hintergr.Number != 65535)    
                         {
-                            bounds = Game1.tileSetDecor[this.aLevel.Levelinhalt[j, i].Hintergr.Number];
+                            bounds = Game1.tileSetDecor[(int)this.aLevel.Levelinhalt[j, i].Hintergr.Number];
                             Game1.spriteBatch.Draw(Game1.tileSheetDecor,
                                 new Vector2(
                                     (j - Game1.drawOffset.X) * BlockSize,
@@ -635,7 +633,7 @@ namespace X_Edit.Map
                     {
                         if (this.aLevel.Levelinhalt[j, i].Foreground.Number != 65535)
                         {
-                            bounds = Game1.tileSetBlock[this.aLevel.Levelinhalt[j, i].Foreground.Number];
+                            bounds = Game1.tileSetBlock[(int)this.aLevel.Levelinhalt[j, i].Foreground.Number];
                             Game1.spriteBatch.Draw(Game1.tileSheetBlock,new Vector2(
                                 (j - Game1.drawOffset.X) * BlockSize,
                                 (i - Game1.drawOffset.Y) * BlockSize),
@@ -732,7 +730,7 @@ namespace X_Edit.Map
                             // is dropped here and drawing carries on with the next object.
                             try
                             {
-                                bounds = Game1.tileSetBlock[this.aLevel.Levelobjekte[i].SpriteNr];
+                                bounds = Game1.tileSetBlock[(int)this.aLevel.Levelobjekte[i].SpriteNr];
                                 Game1.spriteBatch.Draw(Game1.tileSheetBlock, new Vector2(((-Game1.drawOffset.X) * BlockSize) + xOffset, ((-Game1.drawOffset.Y) * BlockSize) + yOffset), new Rectangle?(bounds), aColor);
                                 bounds = Game1.elementChoiceSet[(int)this.aLevel.Levelobjekte[i].ObjectType];
                                 Game1.spriteBatch.Draw(Game1.elementChoiceSheet, new Vector2(((-Game1.drawOffset.X) * BlockSize) + xOffset, ((-Game1.drawOffset.Y) * BlockSize) + yOffset), new Rectangle?(bounds), aColor);

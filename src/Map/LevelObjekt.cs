@@ -125,7 +125,6 @@ namespace X_Edit.Map
             StartX = CalculationMethods.mirrorPosition(StartX);
             TargetX = CalculationMethods.mirrorPosition(TargetX);
             CurrentX = CalculationMethods.mirrorPosition(CurrentX);
-            CurrentY = CalculationMethods.mirrorPosition(CurrentY);
             {
                 // Boxes (12) are included here as well as lifts, because they also show a block
                 // sprite when Spritetype is 1.
