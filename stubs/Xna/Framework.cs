@@ -155,11 +155,10 @@ namespace Microsoft.Xna.Framework
         public GraphicsDevice GraphicsDevice { get { return device; } }
         public GameWindow Window { get { return window; } }
 
-        public bool IsMouseVisible
-        {
-            get { return true; }
-            set { if (!value) Cursor.Hide(); }
-        }
+        /// <summary>
+        /// The window always shows the cursor.
+        /// </summary>
+        public bool IsMouseVisible { get; set; }
 
         protected virtual void Initialize()
         {
