@@ -129,13 +129,13 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public void Draw(Texture2D texture, Rectangle destinationRectangle, Color color)
         {
-            Paint(texture, new System.Drawing.Rectangle(destinationRectangle.X, destinationRectangle.Y, destinationRectangle.Width, destinationRectangle.Height), null, color);
+            Paint(texture, new System.Drawing.Rectangle(destinationRectangle.X, destinationRectangle.Y, destinationRectangle.Width, destinationRectangle.Height), Part(texture, null), color);
         }
 
         public void Draw(Texture2D texture, Vector2 position, Rectangle? sourceRectangle, Color color)
         {
-            Rectangle source = sourceRectangle ?? new Rectangle(0, 0, texture.Width, texture.Height);
-            Paint(texture, new System.Drawing.Rectangle((int)position.X, (int)position.Y, source.Width, source.Height), source, color);
+            System.Drawing.Rectangle part = Part(texture, sourceRectangle);
+            Paint(texture, new System.Drawing.Rectangle((int)position.X, (int)position.Y, part.Width, part.Height), part, color);
         }
 
         /// <summary>
@@ -144,12 +144,12 @@ namespace Microsoft.Xna.Framework.Graphics
         /// </summary>
         public void Draw(Texture2D texture, Vector2 position, Rectangle? sourceRectangle, Color color, float rotation, Vector2 origin, Vector2 scale, SpriteEffects effects, float layerDepth)
         {
-            Rectangle source = sourceRectangle ?? new Rectangle(0, 0, texture.Width, texture.Height);
+            System.Drawing.Rectangle part = Part(texture, sourceRectangle);
             GraphicsState state = device.Target.Save();
             device.Target.TranslateTransform(position.X, position.Y);
             device.Target.RotateTransform((float)(rotation * 180 / Math.PI));
             device.Target.ScaleTransform(scale.X, scale.Y);
-            Paint(texture, new System.Drawing.Rectangle(-(int)origin.X, -(int)origin.Y, source.Width, source.Height), source, color);
+            Paint(texture, new System.Drawing.Rectangle(-(int)origin.X, -(int)origin.Y, part.Width, part.Height), part, color);
             device.Target.Restore(state);
         }
 
@@ -162,18 +162,25 @@ namespace Microsoft.Xna.Framework.Graphics
         }
 
         /// <summary>
-        /// Draws the texture multiplied by the tint colour, as XNA does. What lies wholly outside
-        /// the back buffer is skipped.
+        /// The part of the texture to draw: the source rectangle, or without one the whole texture.
         /// </summary>
-        private void Paint(Texture2D texture, System.Drawing.Rectangle destination, Rectangle? sourceRectangle, Color color)
+        private static System.Drawing.Rectangle Part(Texture2D texture, Rectangle? sourceRectangle)
+        {
+            Rectangle source = sourceRectangle ?? new Rectangle(0, 0, texture.Width, texture.Height);
+            return new System.Drawing.Rectangle(source.X, source.Y, source.Width, source.Height);
+        }
+
+        /// <summary>
+        /// Draws the part of the texture multiplied by the tint colour, as XNA does. What lies
+        /// wholly outside the back buffer is skipped.
+        /// </summary>
+        private void Paint(Texture2D texture, System.Drawing.Rectangle destination, System.Drawing.Rectangle part, Color color)
         {
             System.Drawing.Graphics target = device.Target;
             if (target.Transform.IsIdentity && !destination.IntersectsWith(device.Bounds))
             {
                 return;
             }
-            Rectangle source = sourceRectangle ?? new Rectangle(0, 0, texture.Width, texture.Height);
-            System.Drawing.Rectangle part = new System.Drawing.Rectangle(source.X, source.Y, source.Width, source.Height);
             if (color.R == 255 && color.G == 255 && color.B == 255 && color.A == 255)
             {
                 target.DrawImage(texture.Bitmap, destination, part, System.Drawing.GraphicsUnit.Pixel);
@@ -187,7 +194,7 @@ namespace Microsoft.Xna.Framework.Graphics
                 tint.Matrix22 = color.B / 255f;
                 tint.Matrix33 = color.A / 255f;
                 attributes.SetColorMatrix(tint);
-                target.DrawImage(texture.Bitmap, destination, source.X, source.Y, source.Width, source.Height, System.Drawing.GraphicsUnit.Pixel, attributes);
+                target.DrawImage(texture.Bitmap, destination, part.X, part.Y, part.Width, part.Height, System.Drawing.GraphicsUnit.Pixel, attributes);
             }
         }
     }
