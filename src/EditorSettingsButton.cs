@@ -39,6 +39,7 @@ namespace X_Edit
                 {
 
                 }
+                form.Dispose();
                 // Re-arms the latched click.
                 prevClicked = false;
                 Game1.state = State.PLAY;

@@ -797,7 +797,7 @@ namespace X_Edit
                             spriteBatch.Draw(tileSheetBlock, new Vector2(drawOffset.X * 64 * (-1) + correctedBlockX, drawOffset.Y * 64 * (-1) + correctedBlockY), tileSetBlock[31], Color.Cyan);
                         }
                         break;
-                    case 3: spriteBatch.Draw(blupiStartSheet, new Vector2(drawOffset.X * 64 * (-1) + correctedBlockX, drawOffset.Y * 64 * (-1) + correctedBlockY), tileSetBlock[this.aBlupiSets.getCurrentBlock()], Color.White); break;
+                    case 3: spriteBatch.Draw(blupiStartSheet, new Vector2(drawOffset.X * 64 * (-1) + correctedBlockX, drawOffset.Y * 64 * (-1) + correctedBlockY), blupiStartSet[this.aBlupiSets.getCurrentBlock()], Color.White); break;
                     case 4: spriteBatch.Draw(tileSheetBlock, new Vector2(drawOffset.X * 64 * (-1) + correctedBlockX, drawOffset.Y * 64 * (-1) + correctedBlockY), tileSetBlock[this.aBlockSets.getCurrentBlock()], Color.White); break;
 
                 }

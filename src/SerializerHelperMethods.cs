@@ -23,7 +23,7 @@ namespace X_Edit
                         }
                     case 4:
                         {
-                            value = Convert.ToUInt32(pBytes[0] + pBytes[1] * 256 + pBytes[2] * 65536 + pBytes[3] * 16777216);
+                            value = Convert.ToUInt32(pBytes[0] + pBytes[1] * 256 + pBytes[2] * 65536 + pBytes[3] * 16777216u);
                             return value;
                         }
                     default:

@@ -152,6 +152,7 @@ namespace X_Edit.Tests
         {
             Level aLevel = new Level();
             aLevel.Levelinhalt[0, 5].Foreground = new Block(15);
+            aLevel.Levelinhalt[1, 5].Foreground = new Block(257);
             aLevel.Blupis[0].StartX = 100;
             aLevel.Levelobjekte[0] = new LevelObjekt(5) { StartX = 640, StartY = 200, TargetX = 640, TargetY = 200, CurrentX = 640, CurrentY = 200 };
             aLevel.Levelobjekte[1] = new LevelObjekt(47) { StartX = 640, StartY = 200, TargetX = 704, TargetY = 200 };
@@ -160,6 +161,8 @@ namespace X_Edit.Tests
 
             Assert.Equal(17u, aLevel.Levelinhalt[99, 5].Foreground.Number);
             Assert.Equal(65535u, aLevel.Levelinhalt[0, 5].Foreground.Number);
+            // A pipe end with no mirrored piece stays itself, so a second mirror gives it back.
+            Assert.Equal(257u, aLevel.Levelinhalt[98, 5].Foreground.Number);
             Assert.Equal(6240, aLevel.Blupis[0].StartX);
             Assert.Equal((uint)Blupi.Direction.EAST, aLevel.Blupis[0].Facing);
             LevelObjekt aFixed = aLevel.Levelobjekte[0];

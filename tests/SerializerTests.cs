@@ -58,6 +58,12 @@ namespace X_Edit.Tests
         }
 
         [Fact]
+        public void OldFourByteReaderTakesTheTopBitAsAValue()
+        {
+            Assert.Equal(0x80000001u, SerializerHelperMethods.getLowEndianValueold(new byte[] { 1, 0, 0, 0x80 }));
+        }
+
+        [Fact]
         public void UnknownObjectTypesLoadAsFakeLifts()
         {
             Level aLevel = new Level();

@@ -1,7 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using X_Edit.Serializer;
+using Keys = Microsoft.Xna.Framework.Input.Keys;
 using X_Edit.EditorHelper;
 using X_Edit.GUI;
 using X_Edit.Map;
@@ -22,22 +29,38 @@ namespace X_Edit.Tests
             return (T)pParent.Controls.Find(pName, true)[0];
         }
 
+        private static void press(Form pDialog, string pText)
+        {
+            pDialog.Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == pText).PerformClick();
+        }
+
         /// <summary>
-        /// Answers the dialog named pFormName once it shows, as a user would.
+        /// Types pPath into a file dialog's file name box and presses pButton.
         /// </summary>
-        private static void answer(string pFormName, Action<Form> pAnswer)
+        private static void choose(Form pDialog, string pPath, string pButton)
+        {
+            pDialog.Controls.OfType<ComboBox>().ElementAt(1).Text = pPath;
+            press(pDialog, pButton);
+        }
+
+        /// <summary>
+        /// Answers the dialog named pFormName (or, for a form without a name, titled so) once it
+        /// shows, as a user would, until the returned timer is disposed.
+        /// </summary>
+        private static Timer answer(string pFormName, Action<Form> pAnswer)
         {
             Timer aTimer = new Timer { Interval = 50 };
             aTimer.Tick += (s, e) =>
             {
-                Form aForm = Application.OpenForms[pFormName];
-                if (aForm != null && aForm.Visible)
+                Form aForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f.Name != "" ? f.Name : f.Text) == pFormName);
+                if (aForm != null)
                 {
                     aTimer.Stop();
                     pAnswer(aForm);
                 }
             };
             aTimer.Start();
+            return aTimer;
         }
 
         [Fact]
@@ -68,6 +91,101 @@ namespace X_Edit.Tests
                 Assert.Equal(i + 1, Game1.drawableLayer);
                 Assert.False(aButtons[i].prevClicked);
             }
+        }
+
+        /// <summary>
+        /// Holds the pointer at a point of pWindow and the buttons pButtons down, where
+        /// Mouse.GetState reads them (the buttons from Mono's X11 driver).
+        /// </summary>
+        private static void mouse(Form pWindow, int pX, int pY, MouseButtons pButtons)
+        {
+            Cursor.Position = pWindow.PointToScreen(new System.Drawing.Point(pX, pY));
+            typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MouseState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, pButtons);
+        }
+
+        [Fact]
+        public void PlacesAnObjectInTwoClicksWithTimesForItsPath()
+        {
+            LevelInterface aEditor = new LevelInterface();
+            BlockChooser aChooser = new BlockChooser();
+            aChooser.addNewSet(new ushort[] { 2 });
+            Form aWindow = new Form();
+            typeof(Mouse).GetField("Window", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, aWindow);
+            Game1.aEditorConfig = new EditorConfig { aObjectMovingTime = ObjectMovingTime.SHORTEST, aMoveTime1 = 10, aMoveTime2 = 20 };
+            Game1.drawOffset = Vector2.Zero;
+            Game1.objectState = (int)ObjectState.NOTHING;
+            Game1.nextFreeObject = -1;
+            try
+            {
+                // Start, then a target three blocks to the right: a purely horizontal path.
+                foreach (int aX in new[] { 96, 288 })
+                {
+                    mouse(aWindow, aX, 96, MouseButtons.Left);
+                    aEditor.placeBlock(1, 2, 1, 19, aChooser, aChooser, aChooser, FillMode.SINGLE, Blockmode.CURRENT);
+                    mouse(aWindow, aX, 96, MouseButtons.None);
+                    aEditor.placeBlock(1, 2, 1, 19, aChooser, aChooser, aChooser, FillMode.SINGLE, Blockmode.CURRENT);
+                }
+            }
+            finally
+            {
+                typeof(Mouse).GetField("Window", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+            LevelObjekt aLift = aEditor.aLevel.Levelobjekte[0];
+            Assert.Equal(new[] { 64, 64, 256, 64 }, new[] { aLift.StartX, aLift.StartY, aLift.TargetX, aLift.TargetY });
+            Assert.Equal(new uint[] { 1, 19, 30, 60 }, new[] { aLift.ObjectType, aLift.SpriteNr, aLift.MoveTime1, aLift.MoveTime2 });
+            Assert.Equal(-1, Game1.nextFreeObject);
+        }
+
+        [Fact]
+        public void NewLevelOnlyAfterYesAndWithoutAHalfPlacedObject()
+        {
+            LevelInterface aEditor = new LevelInterface();
+            aEditor.aLevel.Levelinhalt[1, 1].Foreground = new Block(19);
+            Game1.objectState = (int)ObjectState.END;
+            Game1.nextFreeObject = 0;
+            HashSet<int> aKeys = (HashSet<int>)typeof(Keyboard).GetField("Down", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (string aAnswer in new[] { "No", "Yes" })
+            {
+                aKeys.Add((int)Keys.N);
+                answer("Delete Level", f => press(f, aAnswer));
+                aEditor.UpdateUserInput();
+                aKeys.Clear();
+                aEditor.UpdateUserInput();
+                Assert.Equal(aAnswer == "No" ? 19u : 65535u, aEditor.aLevel.Levelinhalt[1, 1].Foreground.Number);
+            }
+            Assert.Equal(new[] { (int)ObjectState.NOTHING, -1 }, new[] { Game1.objectState, Game1.nextFreeObject });
+        }
+
+        [Fact]
+        public void SaveButtonReportsAFailedWrite()
+        {
+            Game1.cacheLevel = new LevelInterface();
+            Game1.openPath = Path.GetTempPath();
+            bool aReported = false;
+            answer("Save the level", f => choose(f, Path.Combine(Path.GetTempPath(), new string('x', 300) + ".xch"), "Save"));
+            using (answer("", f => { aReported = true; press(f, "OK"); }))
+            {
+                new SaveMapButton(buttonTexture, Vector2.Zero).Effect();
+            }
+            Assert.True(aReported);
+            Assert.Equal(Path.GetTempPath(), Game1.openPath);
+            Assert.Equal(State.PLAY, Game1.state);
+        }
+
+        [Fact]
+        public void LoadButtonDropsAHalfPlacedObject()
+        {
+            string aPath = Path.Combine(Path.GetTempPath(), "xedit-" + Guid.NewGuid() + ".xch");
+            Level aSaved = new Level { Name = "Cave" };
+            LevelSerializer.speichereLevel(aSaved, aPath);
+            Game1.cacheLevel = new LevelInterface();
+            Game1.objectState = (int)ObjectState.END;
+            Game1.nextFreeObject = 0;
+            answer("Open an existing level", f => choose(f, aPath, "Open"));
+            new LoadMapButton(buttonTexture, Vector2.Zero).Effect();
+            File.Delete(aPath);
+            Assert.Equal("Cave", Game1.cacheLevel.aLevel.Name.TrimEnd('\0'));
+            Assert.Equal(new[] { (int)ObjectState.NOTHING, -1 }, new[] { Game1.objectState, Game1.nextFreeObject });
         }
 
         [Fact]

@@ -113,12 +113,12 @@ namespace X_Edit.EditorHelper
         /// <summary>
         /// Never returns the same index twice in a row for sets with more than one block. The last
         /// index is shared across sets and starts at 0, so the first pick is never index 0. A new
-        /// Random is seeded from the clock on every call.
+        /// Random gets its own seed on every call, so calls within one clock tick differ too.
         /// </summary>
         public ushort getRandomBlock()
         {
             testList();
-            Random lRand = new Random();
+            Random lRand = new Random(Guid.NewGuid().GetHashCode());
             int lNext = aLastIndex;
             if (this.aSetCollection.ElementAt(this.aSetID).Length > 1)
             {

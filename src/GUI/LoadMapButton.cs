@@ -40,13 +40,14 @@ namespace X_Edit.GUI
             myDialog.FilterIndex = 1;
             if (myDialog.ShowDialog() != DialogResult.Cancel)
             {
-                // If ladeLevel throws, aLevel, openPath and nextFreeObject keep their old values.
-                // The message is shown and the editor still returns to PLAY below.
+                // If ladeLevel throws, aLevel, openPath and a half-placed object keep their old
+                // values. The message is shown and the editor still returns to PLAY below.
                 try
                 {
                     Game1.cacheLevel.aLevel = LevelSerializer.ladeLevel(myDialog.FileName);
-                    Game1.openPath = myDialog.FileName.TrimEnd(new char[] { '\\' });
+                    Game1.openPath = System.IO.Path.GetDirectoryName(myDialog.FileName);
                     Game1.nextFreeObject = -1;
+                    Game1.objectState = (int)ObjectState.NOTHING;
                 }
                 catch (Exception e)
                 {

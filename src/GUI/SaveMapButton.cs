@@ -41,11 +41,18 @@ namespace X_Edit.GUI
             myDialog.FilterIndex = 1;
 
             // Any result other than Cancel saves the level. Game1.openPath changes only after the
-            // serializer returns.
+            // serializer returns; if it throws, the message is shown, as on load.
             if (myDialog.ShowDialog() != DialogResult.Cancel)
             {
-                LevelSerializer.speichereLevel(Game1.cacheLevel.aLevel, myDialog.FileName);
-                Game1.openPath = myDialog.FileName.TrimEnd(new char[] { '\\' });
+                try
+                {
+                    LevelSerializer.speichereLevel(Game1.cacheLevel.aLevel, myDialog.FileName);
+                    Game1.openPath = System.IO.Path.GetDirectoryName(myDialog.FileName);
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show("Error saving the map\n" + e.Message);
+                }
             }
 
             this.prevClicked = false;

@@ -1500,7 +1500,7 @@ namespace X_Edit.Map
                     break;
                 case 257:
                     Number = 257;
-                    Mirror = 258;
+                    Mirror = 257;
                     Blockname = "Pipe ╣";
                     Visual = "█";
                     break;

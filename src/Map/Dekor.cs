@@ -126,10 +126,9 @@ namespace X_Edit.Map
                     this.Number = 13;
                     this.Blockname = "Vehicle Explo 2";
                     break;
-                // Shares its name with case 13 but keeps its own Number 14.
                 case 14:
                     this.Number = 14;
-                    this.Blockname = "Vehicle Explo 2";
+                    this.Blockname = "Vehicle Explo 3";
                     break;
                 case 15:
                     this.Number = 15;

@@ -102,8 +102,7 @@ namespace X_Edit.Map
                 DialogResult aResult = MessageBox.Show("Are you sure that you want to delete the level?", "Delete Level", MessageBoxButtons.YesNo);
                 if (aResult == DialogResult.Yes)
                 {
-                    // Unlike reset, this does not clear Game1.nextFreeObject.
-                    this.aLevel = new Level();
+                    this.reset();
                 }
             }
 
@@ -327,11 +326,10 @@ namespace X_Edit.Map
                                         }
                                         else
                                         {
-                                            // SHORTEST ignores a zero x distance, so a purely
-                                            // vertical move uses the y distance. A purely
-                                            // horizontal move still gives 0, because the y
-                                            // distance is 0.
-                                            if (xMovingDistance <= yMovingDistance && xMovingDistance != 0)
+                                            // SHORTEST ignores a zero distance on either axis,
+                                            // so a purely vertical move uses the y distance and
+                                            // a purely horizontal one the x distance.
+                                            if ((xMovingDistance <= yMovingDistance && xMovingDistance != 0) || yMovingDistance == 0)
                                             {
                                                 aLongestMove = xMovingDistance;
                                             }
@@ -752,13 +750,14 @@ namespace X_Edit.Map
         }
 
         /// <summary>
-        /// Clearing the pending slot prevents a half-placed object from pointing into the new
-        /// level.
+        /// Clearing the pending slot and the placement step prevents a half-placed object from
+        /// pointing into the new level.
         /// </summary>
         public void reset()
         {
             this.aLevel = new Level();
             Game1.nextFreeObject = -1;
+            Game1.objectState = (int)ObjectState.NOTHING;
         }
 
         //fill a byte array with 0 for all free blocks

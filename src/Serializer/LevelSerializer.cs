@@ -220,8 +220,8 @@ namespace X_Edit.Serializer
             rueck[2] = 3;
 
             byte[] tmp = Encoding.Default.GetBytes(pLevel.Name);
-            // The encoded name is written from 376 with no length limit.
-            for (i = 0; i < tmp.Length; i++)
+            // The encoded name fills at most the 40 bytes of its field at 376.
+            for (i = 0; i < tmp.Length && i < 40; i++)
             {
                 rueck[i + 376] = tmp[i];
             }
