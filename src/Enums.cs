@@ -32,9 +32,9 @@ namespace X_Edit
     }
 
     /// <summary>
-    /// Step of placing an object. Game1 starts at 0, the target click, a right click, a new level
-    /// and a load set NOTHING, and nothing sets START, so both are one value: the wait for the
-    /// start click.
+    /// Step of placing an object. Game1's start, the target click, a right click, a new level and
+    /// a load set NOTHING, and nothing sets START, so both are one value: the wait for the start
+    /// click.
     /// </summary>
     public enum ObjectState
     {

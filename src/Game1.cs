@@ -70,7 +70,7 @@ namespace X_Edit
         public static bool clicked = false;
 
         // a variable which describes the current state of a object choice in the editor
-        public static int objectState = 0;
+        public static int objectState = (int)ObjectState.NOTHING;
 
         // describes whether the objects are moving or standing
         public MoveMode moveMode;
@@ -154,7 +154,7 @@ namespace X_Edit
             aObjectSets = new EditorHelper.BlockChooser();
             aFrameSets = new EditorHelper.BlockChooser();
 
-            objectState = 0;
+            objectState = (int)ObjectState.NOTHING;
             Game1.clicked = false;
             // -1 is the starting value before any object has been assigned.
             nextFreeObject = -1;
@@ -753,14 +753,13 @@ namespace X_Edit
             if (tileSheetBlock != null && tileSheetDecor != null)
             {
 
-                MouseState state = Mouse.GetState();
-                Vector2 temp = new Vector2(state.X, state.Y);
+                MouseState mouseState = Mouse.GetState();
                 // Subtracting 32 (half a 64 px tile) makes the preview centre on the cursor. For
                 // mouse x = 200: clientX = 168, blockX = 2, offsetX = 40. Near the left or top
                 // edge clientX is negative, and C# truncates toward zero: -10 gives blockX 0 and
                 // offsetX -10.
-                int clientX = (int)temp.X - 32;
-                int clientY = (int)temp.Y - 32;
+                int clientX = mouseState.X - 32;
+                int clientY = mouseState.Y - 32;
 
 
                 int blockX = clientX / 64;
@@ -785,10 +784,10 @@ namespace X_Edit
                         break;
                     // The decor preview follows the raw mouse position with no tile snapping, and
                     // uses 128 px cells.
-                    case 1: spriteBatch.Draw(tileSheetDecor, new Vector2(curState.X - 32, curState.Y - 32), tileSetDecor[(int)this.aDecorSets.getCurrentBlock()], Color.White); break;
-                    // With objectState 0 the chosen object icon is shown. In any other
+                    case 1: spriteBatch.Draw(tileSheetDecor, new Vector2(curState.X - 32, curState.Y - 32), tileSetDecor[this.aDecorSets.getCurrentBlock()], Color.White); break;
+                    // Before the start click the chosen object icon is shown. In any other
                     // object-choice step, tile 31 of the block sheet is shown tinted cyan instead.
-                    case 2: if (Game1.objectState == 0)
+                    case 2: if (Game1.objectState == (int)ObjectState.NOTHING)
                         {
                             spriteBatch.Draw(elementChoiceSheet, new Vector2(drawOffset.X * 64 * (-1) + correctedBlockX, drawOffset.Y * 64 * (-1) + correctedBlockY), elementChoiceSet[this.aObjectSets.getCurrentBlock()], Color.White);
                         }
@@ -803,77 +802,77 @@ namespace X_Edit
                 }
 
             }
-            String lol = "";
+            String statusText = "";
             if (drawableLayer == 1)
             {
-                lol = "Edit Decor";
+                statusText = "Edit Decor";
             }
             else if (drawableLayer == 2)
             {
-                lol = "Edit Objects";
+                statusText = "Edit Objects";
 
-                lol += " (" + LevelObjekt.getObjectName(this.aObjectSets.getCurrentBlock()) + ")";
+                statusText += " (" + LevelObjekt.getObjectName(this.aObjectSets.getCurrentBlock()) + ")";
 
-                // The frameset name is only appended for object ids 32, 33, 47 and 48. The ids
+                // The frameset name is only appended for the platform types. The frameset ids
                 // checked below must match the values in the aFrameSets set.
                 switch (this.aObjectSets.getCurrentBlock())
                 {
-                    case 32:
-                    case 33:
-                    case 47:
-                    case 48:
-                        lol += " -> Frameset = ";
+                    case (ushort)ObjectType.PLATFORM_HORIZONTAL:
+                    case (ushort)ObjectType.PLATFORM_VERTICAL:
+                    case (ushort)ObjectType.PLATFORMHOR_TWOWAY:
+                    case (ushort)ObjectType.PLATFORMVER_TWOWAY:
+                        statusText += " -> Frameset = ";
                         if (this.aFrameSets.getCurrentBlock() == 1)
                         {
-                            lol += "Object";
+                            statusText += "Object";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 2)
                         {
-                            lol += "Yellow Blupi";
+                            statusText += "Yellow Blupi";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 9)
                         {
-                            lol += "Explo";
+                            statusText += "Explo";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 10)
                         {
-                            lol += "Element";
+                            statusText += "Element";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 11)
                         {
-                            lol += "Blue Blupi";
+                            statusText += "Blue Blupi";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 12)
                         {
-                            lol += "Orange Blupi";
+                            statusText += "Orange Blupi";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 13)
                         {
-                            lol += "Green Blupi";
+                            statusText += "Green Blupi";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 4)
                         {
-                            lol += "Buttons";
+                            statusText += "Buttons";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 5)
                         {
-                            lol += "Jauge";
+                            statusText += "Jauge";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 6)
                         {
-                            lol += "Charset white";
+                            statusText += "Charset white";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 7)
                         {
-                            lol += "Charset yellow";
+                            statusText += "Charset yellow";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 8)
                         {
-                            lol += "Unknown 1";
+                            statusText += "Unknown 1";
                         }
                         else if (this.aFrameSets.getCurrentBlock() == 14)
                         {
-                            lol += "Unknown 2";
+                            statusText += "Unknown 2";
                         }
                         break;
                 }
@@ -882,11 +881,11 @@ namespace X_Edit
             }
             else if (drawableLayer == 3)
             {
-                lol = "Place Blupis";
+                statusText = "Place Blupis";
             }
             else if (drawableLayer == 4)
             {
-                lol = "Edit Blocks";
+                statusText = "Edit Blocks";
             }
             // Fill and block mode only affect the decor and block layers, so only those show them.
             if (drawableLayer == 1 || drawableLayer == 4)
@@ -894,16 +893,16 @@ namespace X_Edit
                 switch (Game1.aFillmode)
                 {
                     case FillMode.SINGLE:
-                        lol += " - Mode: Single Block";
+                        statusText += " - Mode: Single Block";
                         break;
                     case FillMode.FILL:
-                        lol += " - Mode: Fill";
+                        statusText += " - Mode: Fill";
                         break;
                     case FillMode.FULLFILL:
-                        lol += " - Mode: Fill over edge";
+                        statusText += " - Mode: Fill over edge";
                         break;
                     case FillMode.CAROFILL:
-                        lol += " - Mode: Fill as Caro";
+                        statusText += " - Mode: Fill as Caro";
                         break;
                     default:
                         
@@ -912,17 +911,17 @@ namespace X_Edit
                 switch (Game1.aBlockmode)
                 {
                     case Blockmode.CURRENT:
-                        lol += ", Current Block";
+                        statusText += ", Current Block";
                         break;
                     case Blockmode.RANDOM:
-                        lol += ", Random Block";
+                        statusText += ", Random Block";
                         break;
                     default:
                         
                         break;
                 }
             }
-            spriteBatch.DrawString(basic, lol, new Vector2(5, 5), Color.White);
+            spriteBatch.DrawString(basic, statusText, new Vector2(5, 5), Color.White);
             // base.Draw runs before End, so the shared batch is still open while it runs.
             base.Draw(gameTime);
             spriteBatch.End();
