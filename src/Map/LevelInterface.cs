@@ -190,12 +190,11 @@ namespace X_Edit.Map
                 case 1:
                     if (aMouseState.LeftButton == ButtonState.Pressed)
                     {
-                        Vector2 aMousePos = new Vector2(aMouseState.X, aMouseState.Y);
                         // The mouse pixel is divided by 64 and the scroll offset, counted in
                         // blocks, is added. Mouse (200, 130) with drawOffset (3, 2) gives block
                         // (6, 4).
-                        int xBlock = (int)aMousePos.X / BlockSize + (int)Game1.drawOffset.X;
-                        int yBlock = (int)aMousePos.Y / BlockSize + (int)Game1.drawOffset.Y;
+                        int xBlock = aMouseState.X / BlockSize + (int)Game1.drawOffset.X;
+                        int yBlock = aMouseState.Y / BlockSize + (int)Game1.drawOffset.Y;
 
                         // This check keeps scrolled or off-window clicks from indexing outside the
                         // 100 x 100 map.
@@ -207,9 +206,8 @@ namespace X_Edit.Map
 
                     if (aMouseState.RightButton == ButtonState.Pressed)
                     {
-                        Vector2 aMousePos = new Vector2(aMouseState.X, aMouseState.Y);
-                        int xBlock = (int)aMousePos.X / BlockSize + (int)Game1.drawOffset.X;
-                        int yBlock = (int)aMousePos.Y / BlockSize + (int)Game1.drawOffset.Y;
+                        int xBlock = aMouseState.X / BlockSize + (int)Game1.drawOffset.X;
+                        int yBlock = aMouseState.Y / BlockSize + (int)Game1.drawOffset.Y;
 
                         if (xBlock < MapWidth && yBlock < MapHeight && xBlock >= 0 && yBlock >= 0)
                         {
@@ -220,17 +218,15 @@ namespace X_Edit.Map
                 case 2:
                     #region Placing and Deleting Objects
 
-                    Vector2 curMousePos = new Vector2(aMouseState.X, aMouseState.Y);
-
                     //converting the pixelvalue of the mouse to scrolling
-                    double mouseXTemp = curMousePos.X - (BlockSize / 2);
-                    double mouseYTemp = curMousePos.Y - (BlockSize / 2);
+                    int mouseXTemp = aMouseState.X - (BlockSize / 2);
+                    int mouseYTemp = aMouseState.Y - (BlockSize / 2);
 
-                    this.mouseX = (int)mouseXTemp / BlockSize; 
-                    this.mouseY = (int)mouseYTemp / BlockSize;
+                    this.mouseX = mouseXTemp / BlockSize; 
+                    this.mouseY = mouseYTemp / BlockSize;
 
-                    this.offsetX = (int)mouseXTemp % BlockSize;
-                    this.offsetY = (int)mouseYTemp % BlockSize;
+                    this.offsetX = mouseXTemp % BlockSize;
+                    this.offsetY = mouseYTemp % BlockSize;
 
                     this.posX = (int)Game1.drawOffset.X + mouseX;
                     this.posY = (int)Game1.drawOffset.Y + mouseY;
@@ -396,9 +392,6 @@ namespace X_Edit.Map
                     else if (aMouseState.RightButton == ButtonState.Pressed && !Game1.clicked)
                     {
                         Game1.clicked = true;
-                        Vector2 aMousePos = new Vector2(aMouseState.X, aMouseState.Y);
-                        double xBlock = (int)aMousePos.X + (int)Game1.drawOffset.X * BlockSize;
-                        double yBlock = (int)aMousePos.Y + (int)Game1.drawOffset.Y * BlockSize;
 
                         // A right click while an object is half placed cancels the mode without
                         // freeing the slot. Object types outside the listed sprite and button
@@ -455,10 +448,8 @@ namespace X_Edit.Map
                 case 3:
                     if (aMouseState.LeftButton == ButtonState.Pressed)
                     {
-                        Vector2 aMousePos = new Vector2(aMouseState.X, aMouseState.Y);
-
-                        int xTemp = (int)aMousePos.X - 32;
-                        int yTemp = (int)aMousePos.Y - 32;
+                        int xTemp = aMouseState.X - 32;
+                        int yTemp = aMouseState.Y - 32;
 
                         mouseX = xTemp / BlockSize; 
                         mouseY = yTemp / BlockSize;
@@ -500,9 +491,8 @@ namespace X_Edit.Map
 
                     if (aMouseState.LeftButton == ButtonState.Pressed)
                     {
-                        Vector2 aMousePos = new Vector2(aMouseState.X, aMouseState.Y);
-                        int xBlock = (int)aMousePos.X / BlockSize + (int)Game1.drawOffset.X;
-                        int yBlock = (int)aMousePos.Y / BlockSize + (int)Game1.drawOffset.Y;
+                        int xBlock = aMouseState.X / BlockSize + (int)Game1.drawOffset.X;
+                        int yBlock = aMouseState.Y / BlockSize + (int)Game1.drawOffset.Y;
 
                         if (xBlock < MapWidth && yBlock < MapHeight && xBlock >= 0 && yBlock >= 0)
                         {
@@ -512,9 +502,8 @@ namespace X_Edit.Map
 
                     if (aMouseState.RightButton == ButtonState.Pressed)
                     {
-                        Vector2 aMousePos = new Vector2(aMouseState.X, aMouseState.Y);
-                        int xBlock = (int)aMousePos.X / BlockSize + (int)Game1.drawOffset.X;
-                        int yBlock = (int)aMousePos.Y / BlockSize + (int)Game1.drawOffset.Y;
+                        int xBlock = aMouseState.X / BlockSize + (int)Game1.drawOffset.X;
+                        int yBlock = aMouseState.Y / BlockSize + (int)Game1.drawOffset.Y;
 
                         if (xBlock < MapWidth && yBlock < MapHeight && xBlock >= 0 && yBlock >= 0)
                         {
@@ -579,7 +568,7 @@ namespace X_Edit.Map
                     Game1.spriteBatch.Draw(Game1.backgrounds[aBackground], new Vector2(((i - Game1.drawOffset.X) * BlockSize) + (i * (WindowWidth - BlockSize)), ((13.0f - Game1.drawOffset.Y) * BlockSize) + (13 * WindowHeight) - (13 * BlockSize)), new Rectangle(0, 0, WindowWidth, 160), Color.White);
                 }
 
-                //Draw ze Level itself
+                //Draw the level itself
                 //Start drawing the floor
                 for (int i = 0; i < MapHeight; i++)
                 {
@@ -686,8 +675,8 @@ namespace X_Edit.Map
                         {
                             // Fixed objects are drawn 1 pixel left and 4 up. The type switch below
                             // then adjusts some types to make up for that.
-                            xOffset = (int)this.aLevel.Levelobjekte[i].CurrentX - 1;
-                            yOffset = (int)this.aLevel.Levelobjekte[i].CurrentY - 4;
+                            xOffset = this.aLevel.Levelobjekte[i].CurrentX - 1;
+                            yOffset = this.aLevel.Levelobjekte[i].CurrentY - 4;
 
                             //adjusting the drawing position depending on the object type
                             switch (this.aLevel.Levelobjekte[i].ObjectType)
