@@ -33,13 +33,13 @@ namespace X_Edit.Serializer
         {
             Console.WriteLine("Name: " + pInput + "ENDE");
             char[] name = pInput.ToCharArray();
-            string test = "";
+            string rueck = "";
             for (int i = name.Length - 1; i >= 0; i--)
             {
-                test += Convert.ToString(name[i]);
+                rueck += Convert.ToString(name[i]);
             }
-            Console.WriteLine("Name: " + test);
-            return test;
+            Console.WriteLine("Name: " + rueck);
+            return rueck;
         }
 
         /// <summary>
@@ -89,9 +89,9 @@ namespace X_Edit.Serializer
 
             if (pTolerance > 1)
             {
-                int faktor = (int)(pOffset / pTolerance);
-                int teiler = (int)(pOffset - faktor * pTolerance);
-                int diff = (int)(pTolerance - teiler);
+                int faktor = pOffset / pTolerance;
+                int teiler = pOffset - faktor * pTolerance;
+                int diff = pTolerance - teiler;
 
                 if (diff > teiler)
                 {
@@ -102,7 +102,7 @@ namespace X_Edit.Serializer
                     teiler = pTolerance;
                 }
 
-                rueck = (int)(pPosition * 64 + (faktor * pTolerance) + teiler);
+                rueck = pPosition * 64 + (faktor * pTolerance) + teiler;
             }
             return rueck;
         }

@@ -114,9 +114,8 @@ namespace X_Edit.Serializer
                 //Objectype
                 tmp = new byte[2];
                 tmp[0] = level[i]; tmp[1] = level[i + 1];
-                uint num = SerializerHelperMethods.getLowEndianValue(tmp);
-                aObj.ObjectType = num;
-                // Any type that isLevel rejects is replaced by type 18.
+                aObj.ObjectType = SerializerHelperMethods.getLowEndianValue(tmp);
+                // Any type that isReal rejects is replaced by type 18.
                 if (!LevelObjekt.isReal(aObj.ObjectType))
                 {
                     aObj.ObjectType = 18;
@@ -186,7 +185,7 @@ namespace X_Edit.Serializer
                 // starts at its start point with move state 1.
                 aObj.CurrentX = aObj.StartX;
                 aObj.CurrentY = aObj.StartY;
-                aObj.MoveState = System.Convert.ToUInt32(1);
+                aObj.MoveState = 1;
 
                 rueck.Levelobjekte[anzahl] = aObj;
                 anzahl++;

@@ -42,7 +42,7 @@ namespace X_Edit
                 {
                     case 2:
                         {
-                            return Convert.ToUInt32(BitConverter.ToUInt16(pBytes, 0));
+                            return BitConverter.ToUInt16(pBytes, 0);
                         }
                     case 4:
                         {
@@ -79,7 +79,7 @@ namespace X_Edit
                         // truncating.
                         return BitConverter.GetBytes(Convert.ToUInt16(pValue));
                     case 4:
-                        return BitConverter.GetBytes(Convert.ToUInt32(pValue));
+                        return BitConverter.GetBytes(pValue);
                     default:
                         // Only 2 and 4 are supported. Any other length gives null.
                         return null;
@@ -97,7 +97,7 @@ namespace X_Edit
                 {
                     case 2:
                         {
-                            return Convert.ToInt32(BitConverter.ToInt16(pBytes, 0));
+                            return BitConverter.ToInt16(pBytes, 0);
                         }
                     case 4:
                         {
@@ -118,7 +118,7 @@ namespace X_Edit
                         // Throws OverflowException outside -32768..32767.
                         return BitConverter.GetBytes(Convert.ToInt16(pValue));
                     case 4:
-                        return BitConverter.GetBytes(Convert.ToInt32(pValue));
+                        return BitConverter.GetBytes(pValue);
                     default:
                         return null;
                 }
