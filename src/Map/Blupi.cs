@@ -25,30 +25,30 @@ namespace X_Edit.Map
         {
             StartX = 0;
             StartY = 0;
-            // Facing 1 is shown as "Links". Any other value is shown as "Rechts".
-            Facing = 1;
+            // WEST is shown as "Links". Any other value is shown as "Rechts".
+            Facing = (uint)Direction.WEST;
         }
 
         /// <summary>
-        /// Any value other than 1 becomes 1, so flipping only alternates cleanly between 1 and 2.
+        /// Any value other than WEST becomes WEST, so flipping only alternates cleanly between WEST
+        /// and EAST.
         /// </summary>
         public void flip()
         {
-            if (Facing == 1)
+            if (Facing == (uint)Direction.WEST)
             {
-                Facing = 2;
+                Facing = (uint)Direction.EAST;
             }
             else
             {
-                Facing = 1;
+                Facing = (uint)Direction.WEST;
             }
         }
 
         public override string ToString()
         {
-            string rueck = "";
-            rueck = "Start X: "+StartX+" - Start Y: "+StartY+" ";
-                if (Facing == 1)
+            string rueck = "Start X: "+StartX+" - Start Y: "+StartY+" ";
+                if (Facing == (uint)Direction.WEST)
                 {
                     rueck += "Links";
                 }

@@ -28,8 +28,7 @@ namespace X_Edit.Map
             set { number = value; }
         }
         /// <summary>
-        /// This is display text only and is not unique: cases 13 and 14 share one text. Identify a
-        /// decor by Number, not by this name.
+        /// This is display text only. Identify a decor by Number, not by this name.
         /// </summary>
         private string blockname;
         /// <summary>

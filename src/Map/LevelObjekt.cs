@@ -130,8 +130,7 @@ namespace X_Edit.Map
                 // sprite when Spritetype is 1.
                 if ((ObjectType == 1 || ObjectType == 12 || ObjectType == 18) && Spritetype == 1)
                 {
-                    Block lBl = new Block(SpriteNr);
-                    SpriteNr = lBl.Mirror;
+                    SpriteNr = new Block(SpriteNr).Mirror;
                 }
                 else if (ObjectType == 47)
                 {
@@ -1299,192 +1298,192 @@ namespace X_Edit.Map
         /// </summary>
         public bool hasYOffsetWhenMoving()
         {
-            bool bReal;
+            bool bYOffset;
             switch (ObjectType)
             {
                 case 1:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 2:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 3:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 4:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
 
                 case 12:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 13:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 14:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 15:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 16:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 17:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 18:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 19:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 20:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 21:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 22:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 23:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 24:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 25:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 26:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 30:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 31:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 32:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 33:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 34:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 40:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 44:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 45:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 46:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 47:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 48:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 49:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 50:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 51:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 case 54:
                     {
-                        bReal = false;
+                        bYOffset = false;
                         break;
                     }
                 case 55:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
                 default:
                     {
-                        bReal = true;
+                        bYOffset = true;
                         break;
                     }
             };
-            return bReal;
+            return bYOffset;
         }
 
         /// <summary>
