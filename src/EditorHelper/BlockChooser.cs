@@ -39,7 +39,7 @@ namespace X_Edit.EditorHelper
             int i = this.aSetCollection.Count;
             if (this.aSetID < (i - 1))
             {
-                this.aSetID = ++this.aSetID;
+                this.aSetID++;
             }
             else
             {
@@ -51,7 +51,6 @@ namespace X_Edit.EditorHelper
         private void previousSet()
         {
             testList();
-            int i = this.aSetCollection.Count;
             if (this.aSetID == 0)
             {
                 this.aSetID = this.aSetCollection.Count - 1;
@@ -71,7 +70,7 @@ namespace X_Edit.EditorHelper
             int i = this.aSetCollection.ElementAt(this.aSetID).Length;
             if (this.aBlockInSet < (i - 1))
             {
-                this.aBlockInSet = ++this.aBlockInSet;
+                this.aBlockInSet++;
             }
             else
             {
@@ -81,7 +80,6 @@ namespace X_Edit.EditorHelper
 
         private void previousBlock()
         {
-            int i = this.aSetCollection.ElementAt(this.aSetID).Length;
             if (this.aBlockInSet == 0)
             {
                 this.aBlockInSet = this.aSetCollection.ElementAt(this.aSetID).Length - 1;

@@ -7,7 +7,7 @@ namespace X_Edit.GUI
 {
     public class BlockLayerButton : Button
     {
-             public bool clicked = false;
+        public bool clicked = false;
 
         public BlockLayerButton(Texture2D pTexture, Vector2 pVector) : base(pTexture, pVector)
         { }

@@ -33,11 +33,12 @@ namespace X_Edit.GUI
             // unchanged.
             if (aForm.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                      Game1.cacheLevel.aLevel.Name = aForm.mapName;
-            Game1.cacheLevel.aLevel.Background = aForm.background;
-            Game1.cacheLevel.aLevel.Music = aForm.music;
-            Game1.cacheLevel.aLevel.setDimension(aForm.dimension);
-            }else if (aForm.DialogResult == System.Windows.Forms.DialogResult.Cancel)
+                Game1.cacheLevel.aLevel.Name = aForm.mapName;
+                Game1.cacheLevel.aLevel.Background = aForm.background;
+                Game1.cacheLevel.aLevel.Music = aForm.music;
+                Game1.cacheLevel.aLevel.setDimension(aForm.dimension);
+            }
+            else if (aForm.DialogResult == System.Windows.Forms.DialogResult.Cancel)
             {
             }
 
