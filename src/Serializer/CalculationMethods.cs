@@ -54,7 +54,7 @@ namespace X_Edit.Serializer
             if ((pTolerance != 0) && (pOffset != 0))
             {
                 int left = pPosition % pOffset;
-                int percent = pPosition - left;
+                int periodStart = pPosition - left;
                 int pointTolerance = left - (left % pTolerance);
                 int target = pointTolerance;
 
@@ -68,11 +68,11 @@ namespace X_Edit.Serializer
 
                 if (left2 > left1)
                 {
-                    rueck = percent + pointTolerance;
+                    rueck = periodStart + pointTolerance;
                 }
                 else
                 {
-                    rueck = percent + target;
+                    rueck = periodStart + target;
                 }
             }
 
